@@ -1651,8 +1651,8 @@ namespace Ht_index
             {
                 float[,] values;
                 ReadTiff.GetData(fdlg.FileName, out values);
-                int rows = values.GetLength(0);
-                int columns = values.GetLength(1);
+                int rows = values.GetLength(1);
+                int columns = values.GetLength(0);
                 for (int i = 0; i < rows; i++)
                 {
                     for (int j = 0; j < columns; j++)
