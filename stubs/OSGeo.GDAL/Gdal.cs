@@ -13,8 +13,7 @@ namespace OSGeo.GDAL
 
     public enum CPLErr
     {
-        CE_None = 0,
-        CE_Failure = 3
+        CE_None = 0
     }
 
     public static class Gdal
