@@ -124,7 +124,7 @@ namespace Ht_index
                             //이를 해결하기 위해서 대입된 값이 NoData와 같을 경우 Min값을 대입하면
                             //NoData영역 = 최저값이 되므로 원하는 값을 보이게 된다.
                             //표출 영역 중 NoData에 최저값을 대입하여 표현
-                            if (TempDEMData[ArrIndex] == _NoDataVal)
+                            if (TempDEMData[ArrIndex].Equals(_NoDataVal))
                             {
                                 TiffData[j, i] = _Min;
                             }

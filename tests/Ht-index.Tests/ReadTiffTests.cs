@@ -6,12 +6,14 @@ namespace Ht_index
 {
     public class ReadTiffTests
     {
-        [Fact]
-        public void GetData_ReadsNonSquareRasterByColumnAndRow()
+        [Theory]
+        [InlineData("nonsquare.tif")]
+        [InlineData("nannodata.tif")]
+        public void GetData_ReadsNonSquareRasterByColumnAndRow(string file)
         {
-            //3 列 2 行：7 2 9 / 4 NoData 6，最小值为 2
+            //3 列 2 行：7 2 9 / 4 NoData 6，最小值为 2；NoData 为 -9999 或 NaN
             float[,] values;
-            Assert.Equal(0, ReadTiff.GetData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "nonsquare.tif"), out values));
+            Assert.Equal(0, ReadTiff.GetData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", file), out values));
             Assert.Equal(3, ReadTiff.BandWidth);
             Assert.Equal(2, ReadTiff.BandHeight);
             Assert.Equal(new float[,] { { 7, 4 }, { 2, 2 }, { 9, 6 } }, values);
