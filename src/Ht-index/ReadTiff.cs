@@ -30,25 +30,25 @@ namespace Ht_index
             Gdal.SetConfigOption("GDAL_FILENAME_IS_UTF8", "YES");
 
             //Tif의 DEM Data를 메모리에 Load한다.
-            Dataset D1;
-            Driver D2;
+            Dataset TiffDataset;
+            Driver TiffDriver;
             try
             {
-                D1 = Gdal.Open(strFilePath, Access.GA_ReadOnly);
+                TiffDataset = Gdal.Open(strFilePath, Access.GA_ReadOnly);
             }
             catch
             {
                 return 3;
             }
 
-            if (D1 == null)
+            if (TiffDataset == null)
             {
                 return 4;
             }
 
-            D2 = D1.GetDriver();
+            TiffDriver = TiffDataset.GetDriver();
 
-            if (D2 == null)
+            if (TiffDriver == null)
             {
                 return 5;
             }
@@ -58,7 +58,7 @@ namespace Ht_index
                 {
                     //첫 번째 레스터 밴드를 가져온다.
                     //레스터 형식에서 DEM은 Band로 저장된다.
-                    Band RasterBand = D1.GetRasterBand(1);
+                    Band RasterBand = TiffDataset.GetRasterBand(1);
 
                     //밴드의 크기를 가져온다.
                     BandWidth = _BandWidth = RasterBand.XSize;
@@ -82,12 +82,12 @@ namespace Ht_index
                     }
 
                     //Band의 최소값과 최대값을 가져온다.
-                    double[] AVersionMinMax = new double[2];
-                    RasterBand.ComputeRasterMinMax(AVersionMinMax, 1);
+                    double[] MinMax = new double[2];
+                    RasterBand.ComputeRasterMinMax(MinMax, 1);
 
                     //DEM Type이 Float이므로 double형은 Float형으로 형변환 시킨다.
-                    _Min = (float)AVersionMinMax[0];
-                    _Max = (float)AVersionMinMax[1];
+                    _Min = (float)MinMax[0];
+                    _Max = (float)MinMax[1];
 
                     //Tif의 DEM Data를 메모리에 Load한 후 float형 2차원 배열로 저장한다.
                     //밴드의 가로 세로 크기를 곱하여 1차원 배열 버퍼를 생성한다.
