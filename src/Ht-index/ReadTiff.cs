@@ -99,7 +99,7 @@ namespace Ht_index
                     RasterBand.Dispose();
 
                     //레스터에서 밴드를 제대로 Load하지 못했으면 처리하지 않는다.
-                    if (ErrTemp != 0)
+                    if (ErrTemp != CPLErr.CE_None)
                     {
                         return 7;
                     }
