@@ -185,15 +185,15 @@ namespace Ht_index
                 {
                     if (tail.Count == 0)
                     {
-                        head_ave = 0;
+                        tail_ave = 0;
                     }
                     else
                     {
-                        head_ave = tail.Average();
+                        tail_ave = tail.Average();
                     }
                     if (head.Count != 0)
                     {
-                        tail_ave = head.Average();
+                        head_ave = head.Average();
                     }
                     tail_count_0 = tail.Count;
                     can_change_other_para = true;
@@ -224,13 +224,13 @@ namespace Ht_index
 
             UN = new List<double>();
             // Unified metrics 
-            if (tail_ave == 0)
+            if (head_ave == 0)
             {
                 UN.Add(Ht);
             }
             else
             {
-                UN.Add(Ht + 1 - total_ave * 1.0 / tail_ave);
+                UN.Add(Ht + 1 - total_ave * 1.0 / head_ave);
             }
 
             if (tail_count_0 == head_count_0)
@@ -242,16 +242,16 @@ namespace Ht_index
                 UN.Add(Ht + tail_count_0 * 1.0 / head_count_0);
             }
 
-            if (head_ave == total_ave)
+            if (tail_ave == total_ave)
             {
                 UN.Add(Ht);
             }
             else
             {
-                UN.Add(Ht + head_ave * 1.0 / total_ave);
+                UN.Add(Ht + tail_ave * 1.0 / total_ave);
             }
 
-            if (tail_ave == 0)
+            if (head_ave == 0)
             {
                 UN.Add(Ht);
                 UN.Add(Ht);
@@ -259,9 +259,9 @@ namespace Ht_index
             }
             else
             {
-                UN.Add(Ht + total_ave * 1.0 / tail_ave);
-                UN.Add(Ht + 1 - head_ave * 1.0 / tail_ave);
-                UN.Add(Ht + tail_ave * 1.0 / total_ave);
+                UN.Add(Ht + total_ave * 1.0 / head_ave);
+                UN.Add(Ht + 1 - tail_ave * 1.0 / head_ave);
+                UN.Add(Ht + head_ave * 1.0 / total_ave);
             }
             return re;
         }
@@ -1572,15 +1572,15 @@ namespace Ht_index
                 {
                     if (tail.Count == 0)
                     {
-                        head_ave = 0;
+                        tail_ave = 0;
                     }
                     else
                     {
-                        head_ave = tail.Average();
+                        tail_ave = tail.Average();
                     }
                     if (head.Count != 0)
                     {
-                        tail_ave = head.Average();
+                        head_ave = head.Average();
                     }
                     tail_count_0 = tail.Count;
                     can_change_other_para = true;
@@ -1595,13 +1595,13 @@ namespace Ht_index
             }
 
             // Unified metrics 
-            if (tail_ave == 0)
+            if (head_ave == 0)
             {
                 re[0] = Ht;
             }
             else
             {
-                re[0] = Ht + 1 - total_ave * 1.0 / tail_ave;
+                re[0] = Ht + 1 - total_ave * 1.0 / head_ave;
             }
 
             if (tail_count_0 == head_count_0)
