@@ -909,7 +909,7 @@ namespace Ht_index
         {
             //下面是变量控制
             double max_x = 10;
-            int tatal_num = 50;
+            int total_num = 50;
             int times = 0;
 
             /// 每一种模式下的服从的尺度规律的R.S.R指数
@@ -931,10 +931,10 @@ namespace Ht_index
 
             //下面填数据
             List<double> data_T = new List<double>();
-            for (int i = 0; i < tatal_num; i++) 
+            for (int i = 0; i < total_num; i++) 
                 data_T.Add(0);
             List<double> data_T0 = new List<double>();
-            for (int i = 0; i < tatal_num; i++)
+            for (int i = 0; i < total_num; i++)
                 data_T0.Add(Math.Pow(0.9, i));
             bool isStop = false;
             
@@ -946,14 +946,14 @@ namespace Ht_index
                 StreamWriter sw_T = File.CreateText(path);
 
                 //按轮次放大数据，并限制最大值
-                for (int i = 0; i < tatal_num; i++)
+                for (int i = 0; i < total_num; i++)
                 {
                     data_T[i] = 0;
                     data_T[i] = 1 * data_T0[i] * times;
 
                     if (data_T[i] >= max_x)
                         data_T[i] = max_x;
-                    if (data_T[tatal_num - 1] >= max_x)
+                    if (data_T[total_num - 1] >= max_x)
                         isStop = true;
                     sw_T.WriteLine(data_T[i].ToString());
                 }
