@@ -701,12 +701,12 @@ namespace Ht_index
 
 
             //求行行计算1的RSR
-            foreach (DataRow colT in dt.Rows)
+            foreach (DataRow rowT in dt.Rows)
             {
                 List<double> dataT_0 = new List<double>();
-                for (int i = 1; i < colT.ItemArray.Length; i++)
+                for (int i = 1; i < rowT.ItemArray.Length; i++)
                 {
-                    double tmp_value = double.Parse(colT[i].ToString());
+                    double tmp_value = double.Parse(rowT[i].ToString());
                     if (tmp_value <= 20)
                         dataT_0.Add(20);
                     else if (tmp_value <= 40)
