@@ -648,10 +648,10 @@ namespace Ht_index
             //按行计算1
             List<double> RSR_DByRow_1 = new List<double>();
             //按列（时间）计算的R.S.R（测量尺度为10）
-            List<double> RSR_DByColumnName_1_s_20 = new List<double>();
+            List<double> RSR_DByColumnName_1_s_10 = new List<double>();
 
             //按列（时间）计算的R.S.R（测量尺度为1）
-            List<double> RSR_DByColumnName_1_s_10 = new List<double>();
+            List<double> RSR_DByColumnName_1_s_1 = new List<double>();
 
             //按列（时间）计算的R.S.R（原始数据）
             List<double> RSR_DByColumnName_1_s_0_1 = new List<double>();
@@ -735,7 +735,7 @@ namespace Ht_index
                 }
                 if (dataT.Count == 0)
                     continue;
-                RSR_DByColumnName_1_s_20.Add(GetRatio(dataT));
+                RSR_DByColumnName_1_s_10.Add(GetRatio(dataT));
             }
 
 
@@ -754,7 +754,7 @@ namespace Ht_index
                 }
                 if (dataT.Count == 0)
                     continue;
-                RSR_DByColumnName_1_s_10.Add(GetRatio(dataT));
+                RSR_DByColumnName_1_s_1.Add(GetRatio(dataT));
             }
 
 
@@ -794,13 +794,13 @@ namespace Ht_index
                 strTX3 += "\t" + i;
             }
             string strTX4 = "实验(c)尺度10";
-            foreach (double i in RSR_DByColumnName_1_s_20)
+            foreach (double i in RSR_DByColumnName_1_s_10)
             {
                 strTX4 += "\t" + i;
             }
 
             string strTX5 = "实验(c)尺度1";
-            foreach (double i in RSR_DByColumnName_1_s_10)
+            foreach (double i in RSR_DByColumnName_1_s_1)
             {
                 strTX5 += "\t" + i;
             }
