@@ -767,7 +767,7 @@ namespace Ht_index
 
                     if (double.TryParse(rowT[colT.ColumnName].ToString(), out tmp))
                     {
-                        dataT.Add((double)(tmp));
+                        dataT.Add(tmp);
                     }
                 }
                 if (dataT.Count == 0)
